@@ -225,7 +225,7 @@ namespace TaskFacade.Dialogs.Settings
             // AnimationRate is shown in the box labelled as a frame count.
             textBoxAnimationFramesNr.Text = settings.AnimationRate.ToString();
             textBoxUpdateRate.Text = settings.SnapshotUpdateRate.ToString();
-            textBoxLongTapDelay.Text = settings.LongPressDelay.ToString();
+            textBoxLongTapDelay.Text = settings.LongTapDelay.ToString();
             checkBoxEnableDoubleClick.Checked = settings.EnableDoubleClick;
             textBoxDoubleClickDelay.Text = settings.DoubleClickDelay.ToString();
         }
@@ -240,7 +240,7 @@ namespace TaskFacade.Dialogs.Settings
             settings.ShowOnWakeUp = checkBoxShowOnWakeUp.Checked;
             settings.AnimationRate = int.Parse(textBoxAnimationFramesNr.Text);
             settings.SnapshotUpdateRate = int.Parse(textBoxUpdateRate.Text);
-            settings.LongPressDelay = int.Parse(textBoxLongTapDelay.Text);
+            settings.LongTapDelay = int.Parse(textBoxLongTapDelay.Text);
             settings.EnableDoubleClick = checkBoxEnableDoubleClick.Checked;
             settings.DoubleClickDelay = int.Parse(textBoxDoubleClickDelay.Text);
 

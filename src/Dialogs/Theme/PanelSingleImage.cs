@@ -62,8 +62,9 @@ namespace TaskFacade.Dialogs.Theme
 				// Writes the current text back. Nothing here checks it against the LTRB validator
 				// first.
 				bitmap.Bounds.Rectangle = Helpers.StringToRectangle(textBoxBounds.Text);
-				// With no selection, SelectedItem is null, so Filename becomes null.
-				bitmap.Filename      = (string)comboBoxFilename.SelectedItem;
+				// With no selection, SelectedItem is null, and Filename becomes string.Empty, which
+				// SettingsToControls reads as no file.
+				bitmap.Filename      = (string)comboBoxFilename.SelectedItem ?? string.Empty;
 			}
 		}
 
@@ -150,7 +151,7 @@ namespace TaskFacade.Dialogs.Theme
 			this.pictureBox = new System.Windows.Forms.PictureBox();
 			this.checkBoxAlphaBlending = new System.Windows.Forms.CheckBox();
 			this.checkBoxEnabled = new System.Windows.Forms.CheckBox();
-			this.textBoxBounds = new TaskFacade.Dialogs.Theme.ValidatedTextBox();
+			this.textBoxBounds = new TaskFacade.Dialogs.ValidatedTextBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
