@@ -94,6 +94,9 @@ namespace TaskFacade
                 this.radioButtonWallpaper.Checked = true;
 
             this.checkBoxShowTitles.Checked = settings.ShowTitles;
+            // Called directly: CheckStateChanged does not fire when the stored value matches the
+            // designer's unchecked default, nor under Mono when Checked is set.
+            this.checkBoxShowTitles_CheckStateChanged(this, EventArgs.Empty);
             this.textBoxTitleTextColor.Text = settings.TitleTextColorAsString;
             this.textBoxTitleBackground.Text = settings.TitleBackgroundFileName;
 
@@ -237,12 +240,13 @@ namespace TaskFacade
         }
 
         /// <summary>
-        /// Adds the typed process name unless an identical string is already listed. The match is
-        /// exact and case-sensitive.
+        /// Adds the typed process name unless it is empty or an identical string is already
+        /// listed. The match is exact and case-sensitive.
         /// </summary>
         private void buttonAddProcess_Click(object sender, System.EventArgs e)
         {
-            if (!this.listBoxHiddenProcesses.Items.Contains(this.textBoxNewHiddenProcess.Text))
+            if (this.textBoxNewHiddenProcess.Text != string.Empty &&
+                !this.listBoxHiddenProcesses.Items.Contains(this.textBoxNewHiddenProcess.Text))
                 this.listBoxHiddenProcesses.Items.Add(this.textBoxNewHiddenProcess.Text);
 
             // The box is cleared even when the name was a duplicate, so the user gets the same

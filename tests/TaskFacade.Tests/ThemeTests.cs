@@ -51,13 +51,16 @@ namespace TaskFacade.Tests
         [Fact]
         public void PanelTwoImagesKeepsEachOrientationsEdits()
         {
+            string folder = NewFolder();
+            SaveImage(folder, "portrait.png", 8, 8);
             SmartBitmap portrait = new SmartBitmap();
             SmartBitmap landscape = new SmartBitmap();
+            portrait.Filename = "portrait.png";
             landscape.Bounds.Rectangle = Rectangle.FromLTRB(5, 6, 7, 8);
             using (PanelTwoImages panel = new PanelTwoImages())
             {
                 panel.ControlsToSettings();
-                panel.SettingsToControls(portrait, landscape, Path.GetTempPath(), new List<string>());
+                panel.SettingsToControls(portrait, landscape, folder, new List<string> { "portrait.png" });
                 PanelSingleImage image = Get<PanelSingleImage>(panel, "panelImage");
                 ComboBox orientation = Get<ComboBox>(panel, "comboBoxOrientation");
                 TextBox bounds = Get<TextBox>(image, "textBoxBounds");
@@ -68,16 +71,21 @@ namespace TaskFacade.Tests
                 orientation.SelectedItem = OrientationEnum.Landscape;
                 Assert.Equal("5,6,7,8", bounds.Text);
                 Assert.False(enabled.Checked);
+                Assert.Null(image.comboBoxFilename.SelectedItem);
 
                 bounds.Text = "10,20,30,40";
                 orientation.SelectedItem = OrientationEnum.Portrait;
                 Assert.Equal("1,2,3,4", bounds.Text);
+                bounds.Text = "1,2,x";
                 panel.ControlsToSettings();
             }
             Assert.Equal(Rectangle.FromLTRB(1, 2, 3, 4), portrait.Bounds.Rectangle);
+            Assert.Equal("portrait.png", portrait.Filename);
+            Assert.Equal(string.Empty, landscape.Filename);
             Assert.True(portrait.Enabled);
             Assert.Equal(Rectangle.FromLTRB(10, 20, 30, 40), landscape.Bounds.Rectangle);
             Assert.False(landscape.Enabled);
+            Directory.Delete(folder, true);
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace TaskFacade.Dialogs.Theme
 
 		/// <summary>
 		/// The filename list is filled only while it is empty, so later calls reuse the first list.
-		/// An empty or unlisted filename leaves the current selection unchanged.
+		/// An empty or unlisted filename clears the selection, so no earlier bitmap's file is kept.
 		/// </summary>
 		public void SettingsToControls(SmartBitmap bitmap, string path, List<string> availableImageFiles)
 		{
@@ -51,6 +51,10 @@ namespace TaskFacade.Dialogs.Theme
 			{
 				comboBoxFilename.SelectedItem = bitmap.Filename;
 			}
+			else
+			{
+				comboBoxFilename.SelectedIndex = -1;
+			}
 		}
 
 		public void ControlsToSettings()
@@ -59,9 +63,9 @@ namespace TaskFacade.Dialogs.Theme
 			{
 				bitmap.Enabled       = checkBoxEnabled.Checked;
 				bitmap.AlphaBlending = checkBoxAlphaBlending.Checked;
-				// Writes the current text back. Nothing here checks it against the LTRB validator
-				// first.
-				bitmap.Bounds.Rectangle = Helpers.StringToRectangle(textBoxBounds.Text);
+				// Text that fails the LTRB validator keeps the bitmap's bounds.
+				if (TextBoxValidator.ValidateRectangleLTRB(textBoxBounds.Text))
+					bitmap.Bounds.Rectangle = Helpers.StringToRectangle(textBoxBounds.Text);
 				// With no selection, SelectedItem is null, and Filename becomes string.Empty, which
 				// SettingsToControls reads as no file.
 				bitmap.Filename      = (string)comboBoxFilename.SelectedItem ?? string.Empty;
@@ -138,6 +142,11 @@ namespace TaskFacade.Dialogs.Theme
 
 		protected override void Dispose(bool disposing)
 		{
+			// The picture box does not dispose the preview that ValidateSelectedFile loaded.
+			if (disposing && pictureBox.Image != null)
+			{
+				pictureBox.Image.Dispose();
+			}
 			if (disposing && components != null)
 			{
 				components.Dispose();
