@@ -13,10 +13,10 @@ namespace TaskFacade.Dialogs
 
         public ValidatedTextBox()
         {
-            this.Validating += new System.ComponentModel.CancelEventHandler(NumericTextBox_Validating);
+            this.Validating += new System.ComponentModel.CancelEventHandler(ValidatedTextBox_Validating);
         }
 
-        private void NumericTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void ValidatedTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             if (ValidationMethod!= null && ValidationMethod(Text) == false) {
                 // Cancelling keeps focus in the box, and selecting all lets the next keystrokes
@@ -31,7 +31,7 @@ namespace TaskFacade.Dialogs
             if (disposing) {
                 // Removing uses a new delegate instance, which matches the one added because
                 // delegates compare by target and method.
-                this.Validating -= new System.ComponentModel.CancelEventHandler(NumericTextBox_Validating);
+                this.Validating -= new System.ComponentModel.CancelEventHandler(ValidatedTextBox_Validating);
             }
             base.Dispose(disposing);
         }
