@@ -80,15 +80,12 @@ namespace TaskFacade.Dialogs.Theme
 		private void AdjustPictureBoxSize(PictureBox pictureBox, Rectangle pictureBoxBounds, Size imgSize)
 		{
 			// Set new size, and adjust to ratio of image
-			Rectangle pictureBoxBounds2 = pictureBoxBounds;
-			double scaleX = (double)(pictureBoxBounds2.Width)  / (double)(imgSize.Width);
-			double scaleY = (double)(pictureBoxBounds2.Height) / (double)(imgSize.Height);
+			double scaleX = (double)pictureBoxBounds.Width  / imgSize.Width;
+			double scaleY = (double)pictureBoxBounds.Height / imgSize.Height;
 			double scale  = Math.Min(scaleX, scaleY);
-			int newWidth   = (int)(imgSize.Width  * scale);
-			int newHeight  = (int)(imgSize.Height * scale);
-			pictureBoxBounds2.Width  = newWidth;
-			pictureBoxBounds2.Height = newHeight;
-			pictureBox.Bounds = pictureBoxBounds2;
+			pictureBoxBounds.Width  = (int)(imgSize.Width  * scale);
+			pictureBoxBounds.Height = (int)(imgSize.Height * scale);
+			pictureBox.Bounds = pictureBoxBounds;
 
 			// Adjust scale mode to whether or not we're smaller than the bounds
 			if (scale < 1.0)
