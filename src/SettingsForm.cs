@@ -205,11 +205,11 @@ namespace TaskFacade
             if (c.Focused)
                 return c;
 
-            foreach (Control c2 in c.Controls)
+            foreach (Control childControl in c.Controls)
             {
-                Control c3 = this.FocusedControl(c2);
-                if (c3 != null)
-                    return c3;
+                Control control = this.FocusedControl(childControl);
+                if (control != null)
+                    return control;
             }
 
             return null;
@@ -356,8 +356,7 @@ namespace TaskFacade
         {
             try
             {
-                Color c = Helpers.StringToColor(this.textBoxFillColor.Text);
-                this.buttonSolidFillColor.BackColor = c;
+                this.buttonSolidFillColor.BackColor = Helpers.StringToColor(this.textBoxFillColor.Text);
             }
             catch
             {
@@ -369,8 +368,7 @@ namespace TaskFacade
         {
             try
             {
-                Color c = Helpers.StringToColor(this.textBoxTitleTextColor.Text);
-                this.buttonTitleTextColor.ForeColor = c;
+                this.buttonTitleTextColor.ForeColor = Helpers.StringToColor(this.textBoxTitleTextColor.Text);
             }
             catch
             {
